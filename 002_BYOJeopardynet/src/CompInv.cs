@@ -6,10 +6,14 @@ namespace BYOJeopardy_net {
         public int Compare(object obj1, object obj2) {
             byoj_treenode b1=(byoj_treenode)obj1, b2=(byoj_treenode)obj2;
 
-            // Only the first entry's kind is checked; a daily double always compares greater.
+            // A daily double always compares greater, whichever side it is on.
             if (b1.node_type==byoj_node_type.Daily_Double) {
                 return 1;
+            } else if (b2.node_type==byoj_node_type.Daily_Double) {
+                return -1;
             } else if (b1.node_type==byoj_node_type.Total || b1.node_type==byoj_node_type.Value) {
+                // The shorter amount is the smaller one, so 200 comes before 1000.
+                if (b1.Text.Length!=b2.Text.Length) return b1.Text.Length.CompareTo(b2.Text.Length);
                 return b1.Text.CompareTo(b2.Text);
             }
 
