@@ -296,10 +296,18 @@ namespace BYOJeopardy_net
 			if (node != null && (node.node_type == byoj_node_type.Question || node.node_type == byoj_node_type.Answer))
 			{
 				editor.SelectedNode = node;
-				editor.html = node.Text;
-				if (editor.ShowDialog(this) == DialogResult.OK)
+				try
 				{
-					EditNode(node, editor.html);
+					editor.html = node.Text;
+					if (editor.ShowDialog(this) == DialogResult.OK)
+					{
+						EditNode(node, editor.html);
+					}
+				}
+				catch (NullReferenceException)
+				{
+					// The editor's page has not loaded (or, under Mono, cannot load).
+					MessageBox.Show("Error: the editor page has not loaded", "Error Editing Text", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
