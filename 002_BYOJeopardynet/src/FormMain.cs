@@ -192,11 +192,7 @@ namespace BYOJeopardy_net
 
 		public byoj_treenode AddTopic()
 		{
-			byoj_treenode topic = NewNode("New Topic", byoj_node_type.Topic);
-			tree.Nodes.Add(topic);
-			PushUndo(topic.CloneAll(), topic, byoj_node_undo.Added);
-			tree.SelectedNode = topic;
-			return topic;
+			return AddNode(tree.Nodes, NewNode("New Topic", byoj_node_type.Topic));
 		}
 
 		private void menuAddValue_Click(object sender, EventArgs e)
@@ -218,11 +214,15 @@ namespace BYOJeopardy_net
 			{
 				return null;
 			}
-			byoj_treenode value = NewValue("0", "Question", "Answer");
-			topic.Nodes.Add(value);
-			PushUndo(value.CloneAll(), value, byoj_node_undo.Added);
-			tree.SelectedNode = value;
-			return value;
+			return AddNode(topic.Nodes, NewValue("0", "Question", "Answer"));
+		}
+
+		private byoj_treenode AddNode(TreeNodeCollection nodes, byoj_treenode node)
+		{
+			nodes.Add(node);
+			PushUndo(node.CloneAll(), node, byoj_node_undo.Added);
+			tree.SelectedNode = node;
+			return node;
 		}
 
 		private void menuDelete_Click(object sender, EventArgs e)
