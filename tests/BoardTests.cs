@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -20,6 +22,12 @@ namespace Tests
             string odt = OOfficeLibrary.Convert.importMicrosoftOfficeFile(doc);
 
             Assert.Equal(Path.Combine(dir, "letter.odt"), odt);
+            Assert.Contains("Dear board", Office.ContentXml(odt));
+
+            // An upper-case extension, as Windows often gives, is converted the same way.
+            File.Delete(odt);
+            File.Move(doc, Path.Combine(dir, "letter.DOC"));
+            Assert.Equal(odt, OOfficeLibrary.Convert.importMicrosoftOfficeFile(Path.Combine(dir, "letter.DOC")));
             Assert.Contains("Dear board", Office.ContentXml(odt));
         }
     }
@@ -50,6 +58,15 @@ namespace Tests
             FormTemplate frm = new FormTemplate();
             frm.rbtnNone.Checked = none;
             return frm;
+        }
+
+        /// <summary>Runs job, closing the error message that it shows, and gives back its result.</summary>
+        static bool Dismissed(Func<bool> job)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+            timer.Start();
+            try { return job(); } finally { timer.Dispose(); }
         }
 
         [Fact]
@@ -95,6 +112,10 @@ namespace Tests
             Assert.True(main.OpenBoard(file));
 
             Assert.Equal("Topic Birds\n  Value 100\n    Question It cannot fly\n    Answer Penguin\n", Tree());
+
+            // A board cut off in the middle is an error, not an empty board.
+            File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><byojeopardy version=\"1.0\"><topic><topic_name>Fish");
+            Assert.False(Dismissed(() => main.OpenBoard(file)));
         }
 
         [Fact]
@@ -102,6 +123,8 @@ namespace Tests
         {
             string file = Path.Combine(Office.NewFolder(), "board.txt");
             main.NewBoard(Template(false));
+            main.tree.Nodes[0].Nodes[1].Nodes[0].Text = "Salt; pepper";
+            main.tree.Nodes[0].Nodes[1].Nodes[1].Text = "Half; 50%";
             string exported = Tree();
 
             Assert.True(main.ExportText(file));
@@ -122,6 +145,26 @@ namespace Tests
             Assert.True(main.ImportPresentation(Office.MakeOdp(Office.NewFolder())));
 
             Assert.Equal(Imported, Tree());
+        }
+
+        [Fact]
+        public void CommaCulture_OpenAndImportReadTheirPointNumbers()
+        {
+            string file = Path.Combine(Office.NewFolder(), "board.byoj");
+            main.NewBoard(Template(false));
+            main.SaveBoard(file);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                Assert.True(Dismissed(() => main.OpenBoard(file)));
+                Assert.True(main.ImportPresentation(Office.MakeOdp(Office.NewFolder())));
+                Assert.Equal(Imported, Tree());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

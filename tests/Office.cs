@@ -51,9 +51,9 @@ namespace Tests
                 " xmlns:script=\"urn:oasis:names:tc:opendocument:xmlns:script:1.0\" xmlns:dom=\"http://www.w3.org/2001/xml-events\"" +
                 " xmlns:xlink=\"http://www.w3.org/1999/xlink\" office:version=\"1.2\">" +
                 "<office:body><office:presentation><draw:page draw:name=\"page1\">" +
-                Shape("2cm", "1cm", "Rivers", null) + Shape("2cm", "8cm", "200", "page4") +
-                Shape("2cm", "4cm", "100", "page2") + Shape("12cm", "1cm", "Lakes", null) +
-                Shape("12cm", "4cm", "100", "page6") + "</draw:page>" +
+                Shape("2.5cm", "1.25cm", "Rivers", null) + Shape("2.5cm", "10.5cm", "200", "page4") +
+                Shape("2.5cm", "4.75cm", "100", "page2") + Shape("12.5cm", "1.25cm", "Lakes", null) +
+                Shape("12.5cm", "4.75cm", "100", "page6") + "</draw:page>" +
                 Slide("page2", "Nile") + Slide("page3", "The longest river") +
                 Slide("page4", "Amazon") + Slide("page5", "The largest river") +
                 Slide("page6", "Baikal") + Slide("page7", "The deepest lake") +

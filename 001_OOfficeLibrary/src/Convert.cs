@@ -47,8 +47,8 @@ namespace OOfficeLibrary
             XComponent xComp = ((XComponentLoader)xDesk).loadComponentFromURL(sURL, "_blank", 0, aArgs);
 
             string newFileFormat = "";
-            // Only the exact lowercase extensions shown are matched.
-            switch (Path.GetExtension(FileName)) {
+            // The extensions are matched in any case, so "b.PPT" is taken as "b.ppt".
+            switch (Path.GetExtension(FileName).ToLowerInvariant()) {
                 case ".ppt":
                     newFileFormat = ".odp";
                     break;
@@ -68,12 +68,14 @@ namespace OOfficeLibrary
             // The same ReadOnly and Hidden arguments are passed again when storing.
             string newFileNameURI = Component.PathConverter(newFileName);
 
-            ((XStorable)xComp).storeAsURL(newFileNameURI, aArgs);
-
-            // The document is released before the desktop is asked to terminate, so no open
-            // component remains at shutdown.
-            xComp.dispose();
-            xDesk.terminate();
+            try {
+                ((XStorable)xComp).storeAsURL(newFileNameURI, aArgs);
+            } finally {
+                // The document is released before the desktop is asked to terminate, so no open
+                // component remains at shutdown, even when storing fails.
+                xComp.dispose();
+                xDesk.terminate();
+            }
 
             return newFileName;
         }

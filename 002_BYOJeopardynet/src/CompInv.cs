@@ -6,9 +6,10 @@ namespace BYOJeopardy_net {
         public int Compare(object obj1, object obj2) {
             byoj_treenode b1=(byoj_treenode)obj1, b2=(byoj_treenode)obj2;
 
-            // A daily double always compares greater, whichever side it is on.
+            // A daily double compares greater than any other node, whichever side it is on, and
+            // equal to another daily double.
             if (b1.node_type==byoj_node_type.Daily_Double) {
-                return 1;
+                return b2.node_type==byoj_node_type.Daily_Double ? 0 : 1;
             } else if (b2.node_type==byoj_node_type.Daily_Double) {
                 return -1;
             } else if (b1.node_type==byoj_node_type.Total || b1.node_type==byoj_node_type.Value) {

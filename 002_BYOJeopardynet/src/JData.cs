@@ -8,6 +8,7 @@ namespace BYOJeopardy_net
     using System.IO;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
 
 #pragma warning disable RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
 #pragma warning disable RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
@@ -84,10 +85,11 @@ namespace BYOJeopardy_net
 
 		public  bool OpenFile_as_not_XML(string FileName)
 		{
+			StreamReader sr=null;
 			try
 			{
 				this.board.Clear();
-				StreamReader sr=new StreamReader(FileName);
+				sr=new StreamReader(FileName);
 				string lString = sr.ReadLine();
 				while (lString != null)
 				{
@@ -101,8 +103,8 @@ namespace BYOJeopardy_net
 						if(Values.Length<=1) break;
 
 						v.value=Values[0].ToString();
-						v.question=Values[1].ToString();
-						v.answer=Values[2].ToString();
+						v.question=Values[1].ToString().Replace("%3B",";").Replace("%25","%");
+						v.answer=Values[2].ToString().Replace("%3B",";").Replace("%25","%");
 						t.Add(v);
 						lString = sr.ReadLine();
 					}
@@ -113,7 +115,7 @@ namespace BYOJeopardy_net
 			}
 			catch(Exception e)
 			{
-				
+				if(sr!=null) sr.Close();
 				Console.WriteLine("Error: opening file..." + e.Message);
 				MessageBox.Show("Error: opening BYOJeopardy text file" ,"Error Opening File", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -135,7 +137,7 @@ namespace BYOJeopardy_net
 				xmld.Load(FileName);
 				XmlNode decl=xmld.FirstChild;
 				XmlNode node=decl.NextSibling;
-				decimal ls_version=Convert.ToDecimal(node.Attributes.GetNamedItem("version").InnerText);
+				decimal ls_version=Convert.ToDecimal(node.Attributes.GetNamedItem("version").InnerText,CultureInfo.InvariantCulture);
 				Console.WriteLine(ls_version);
 				if(ls_version>=1.0M)
 				{
@@ -208,6 +210,9 @@ namespace BYOJeopardy_net
 					frm.Dispose();
 					return this.OpenFile_as_not_XML(FileName);
 				}
+				MessageBox.Show("Error: opening BYOJeopardy xml file" ,"Error Opening File", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				frm.Dispose();
+				return false;
 			}
 			catch(Exception e)
 			{
@@ -297,8 +302,10 @@ namespace BYOJeopardy_net
 				string[] fi=Directory.GetFiles(tempODPDir +@"\Pictures","*.wmf");
 				foreach(string wmfFileName in fi)
 				{
-					Bitmap bmp=new Bitmap(wmfFileName);
-					bmp.Save(FormMain.tempMediaDir + Path.GetFileNameWithoutExtension(wmfFileName) + ".png",ImageFormat.Png);
+					using(Bitmap bmp=new Bitmap(wmfFileName))
+					{
+						bmp.Save(FormMain.tempMediaDir + Path.GetFileNameWithoutExtension(wmfFileName) + ".png",ImageFormat.Png);
+					}
 					File.Delete(wmfFileName);
 				}
 				frm.Text="UnZipping--Copying jpg, png and gif files";
@@ -333,8 +340,8 @@ namespace BYOJeopardy_net
 						if(ChildNodelListener.Count==0)
 						{
 							JTopic t=new JTopic();
-							t.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""));
-							t.svgY=Convert.ToSingle(childNode.Attributes["svg:y"].Value.Replace("cm",""));
+							t.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
+							t.svgY=Convert.ToSingle(childNode.Attributes["svg:y"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
 							t.name=childNode.InnerText;
 							this.board.Add(t);
 						}
@@ -342,8 +349,8 @@ namespace BYOJeopardy_net
 						{
 							JValue v=new JValue();
 							tempValues.Add(v);
-							v.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""));
-							v.svgY=Convert.ToSingle(childNode.Attributes["svg:y"].Value.Replace("cm",""));
+							v.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
+							v.svgY=Convert.ToSingle(childNode.Attributes["svg:y"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
 							v.value=childNode.InnerText;
 							foreach(XmlElement childNode1 in ChildNodelListener)
 							{
@@ -374,13 +381,14 @@ namespace BYOJeopardy_net
 								}
 							}
 							i++;
+							if(i==slideNodes.Count) break;
 							slideNode=(XmlElement)slideNodes[i];
 
 							tJValue.question=slideNode.InnerText;
 							ImageNodes=slideNode.GetElementsByTagName("draw:image");
 							foreach(XmlElement imgNode in ImageNodes)
 							{
-								if(imgNode.Attributes["xlink:href"].Value!=null)
+								if(imgNode.Attributes["xlink:href"]!=null)
 								{
 									string media_file_name=imgNode.Attributes["xlink:href"].Value.Replace(".wmf",".png");
 									tJValue.question+="<p><img src='"+ media_file_name +"' alt='"+ media_file_name +"' title='"+ media_file_name +"' /></p>";
@@ -451,7 +459,9 @@ namespace BYOJeopardy_net
 					for(int j=0;j<t.Values.Length;j++)
 					{
 						JValue v=t.Values[j];
-						sw.WriteLine(v.value + ";" + v.question + ";" + v.answer);
+						// A semicolon inside a question or answer is written as "%3B", and a percent sign as
+						// "%25", so that the line splits into the same fields when it is read back.
+						sw.WriteLine(v.value + ";" + v.question.Replace("%","%25").Replace(";","%3B") + ";" + v.answer.Replace("%","%25").Replace(";","%3B"));
 					}
 				}
 				sw.Close();

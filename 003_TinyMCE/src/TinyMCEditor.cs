@@ -9,7 +9,8 @@ namespace TinyMCE
         /// Columns are the named reference, the decimal reference, the character and a label; only
         /// the first three are read here. Every reference ends in a semicolon, so a short name
         /// never matches inside a longer one: "&amp;not;" is not found in "&amp;notin;".
-        /// "&amp;amp;" and hex forms such as "&amp;#xA0;" are not listed and stay encoded.
+        /// "&amp;amp;" and hex forms such as "&amp;#xA0;" are not listed and stay encoded; the rows
+        /// of "&amp;lt;", "&amp;gt;" and "&amp;quot;" are skipped, so typed text never turns into markup.
         /// </summary>
         String[,] charmap =
           {
@@ -299,6 +300,8 @@ namespace TinyMCE
                 // case-sensitive, so "&Alpha;" and "&alpha;" need separate rows.
                 for (int x = 0; x < charmap.GetLength(0); x++)
                 {
+                    if (charmap[x, 2] == "<" || charmap[x, 2] == ">" || charmap[x, 2] == "\"") continue;
+
                     htmlStr = htmlStr.Replace(charmap[x, 0], charmap[x, 2]);
 
                     // &#160; refers to &nbsp; on HTML 4
