@@ -479,7 +479,7 @@ namespace BYOJeopardy_net
 			this.tree.LabelEdit = true;
 			this.tree.Name = "tree";
 			this.tree.TabIndex = 1;
-			this.tree.TreeViewNodeSorter = new CompInv();
+			this.tree.TreeViewNodeSorter = new CompTreeNode();
 			this.tree.AfterLabelEdit += new NodeLabelEditEventHandler(this.tree_AfterLabelEdit);
 			this.tree.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.tree_NodeMouseDoubleClick);
 			// 

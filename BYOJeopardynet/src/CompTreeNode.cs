@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 
 namespace BYOJeopardy_net {
-    class CompInv : IComparer {
+    class CompTreeNode : IComparer {
         public int Compare(object obj1, object obj2) {
             byoj_treenode b1=(byoj_treenode)obj1, b2=(byoj_treenode)obj2;
 
