@@ -27,7 +27,7 @@ namespace BYOJeopardy_net
 			InitializeComponent();
 		}
 		
-		private void rbtnSingle_CheckedChanged(object sender, EventArgs e)
+		private void rbtnType_CheckedChanged(object sender, EventArgs e)
 		{
 			if (((RadioButton)sender).Checked)
 			{
@@ -78,7 +78,7 @@ namespace BYOJeopardy_net
 			this.rbtnSingle.TabStop = true;
 			this.rbtnSingle.Text = "Single BYOJeopardy Board";
 			this.rbtnSingle.UseVisualStyleBackColor = true;
-			this.rbtnSingle.CheckedChanged += new EventHandler(this.rbtnSingle_CheckedChanged);
+			this.rbtnSingle.CheckedChanged += new EventHandler(this.rbtnType_CheckedChanged);
 			// 
 			// rbtnDouble
 			// 
@@ -90,7 +90,7 @@ namespace BYOJeopardy_net
 			this.rbtnDouble.TabIndex = 1;
 			this.rbtnDouble.Text = "Double BYOJeopardy Board";
 			this.rbtnDouble.UseVisualStyleBackColor = true;
-			this.rbtnDouble.CheckedChanged += new EventHandler(this.rbtnSingle_CheckedChanged);
+			this.rbtnDouble.CheckedChanged += new EventHandler(this.rbtnType_CheckedChanged);
 			// 
 			// btnOK
 			// 
@@ -126,7 +126,7 @@ namespace BYOJeopardy_net
 			this.rbtnNone.TabIndex = 4;
 			this.rbtnNone.Text = "No Template";
 			this.rbtnNone.UseVisualStyleBackColor = true;
-			this.rbtnNone.CheckedChanged += new EventHandler(this.rbtnSingle_CheckedChanged);
+			this.rbtnNone.CheckedChanged += new EventHandler(this.rbtnType_CheckedChanged);
 			// 
 			// rbtn1point
 			// 
@@ -138,7 +138,7 @@ namespace BYOJeopardy_net
 			this.rbtn1point.TabIndex = 2;
 			this.rbtn1point.Text = "1 - 5 point Board";
 			this.rbtn1point.UseVisualStyleBackColor = true;
-			this.rbtn1point.CheckedChanged += new EventHandler(this.rbtnSingle_CheckedChanged);
+			this.rbtn1point.CheckedChanged += new EventHandler(this.rbtnType_CheckedChanged);
 			// 
 			// rbtn2point
 			// 
@@ -150,7 +150,7 @@ namespace BYOJeopardy_net
 			this.rbtn2point.TabIndex = 3;
 			this.rbtn2point.Text = "2 - 10 point Board";
 			this.rbtn2point.UseVisualStyleBackColor = true;
-			this.rbtn2point.CheckedChanged += new EventHandler(this.rbtnSingle_CheckedChanged);
+			this.rbtn2point.CheckedChanged += new EventHandler(this.rbtnType_CheckedChanged);
 			// 
 			// FormTemplate
 			// 

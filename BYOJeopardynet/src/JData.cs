@@ -99,12 +99,12 @@ namespace BYOJeopardy_net
 					while (lString != null)
 					{
 						JValue v=new JValue();
-						string[] Values=lString.Split(Convert.ToChar(";"));
-						if(Values.Length<=1) break;
+						string[] fields=lString.Split(Convert.ToChar(";"));
+						if(fields.Length<=1) break;
 
-						v.value=Values[0].ToString();
-						v.question=Values[1].ToString().Replace("%3B",";").Replace("%25","%");
-						v.answer=Values[2].ToString().Replace("%3B",";").Replace("%25","%");
+						v.value=fields[0].ToString();
+						v.question=fields[1].ToString().Replace("%3B",";").Replace("%25","%");
+						v.answer=fields[2].ToString().Replace("%3B",";").Replace("%25","%");
 						t.Add(v);
 						lString = sr.ReadLine();
 					}
@@ -137,9 +137,9 @@ namespace BYOJeopardy_net
 				xmld.Load(FileName);
 				XmlNode decl=xmld.FirstChild;
 				XmlNode node=decl.NextSibling;
-				decimal ls_version=Convert.ToDecimal(node.Attributes.GetNamedItem("version").InnerText,CultureInfo.InvariantCulture);
-				Console.WriteLine(ls_version);
-				if(ls_version>=1.0M)
+				decimal version=Convert.ToDecimal(node.Attributes.GetNamedItem("version").InnerText,CultureInfo.InvariantCulture);
+				Console.WriteLine(version);
+				if(version>=1.0M)
 				{
 					XmlNodeList NodeListTopics=node.ChildNodes;
 					for (int p=0;p<NodeListTopics.Count;p++)
@@ -299,8 +299,8 @@ namespace BYOJeopardy_net
 			//Convert wmf, if exists, to png
 			if(Directory.Exists(tempODPDir+@"\Pictures"))
 			{
-				string[] fi=Directory.GetFiles(tempODPDir +@"\Pictures","*.wmf");
-				foreach(string wmfFileName in fi)
+				string[] fileNames=Directory.GetFiles(tempODPDir +@"\Pictures","*.wmf");
+				foreach(string wmfFileName in fileNames)
 				{
 					using(Bitmap bmp=new Bitmap(wmfFileName))
 					{
@@ -310,8 +310,8 @@ namespace BYOJeopardy_net
 				}
 				frm.Text="UnZipping--Copying jpg, png and gif files";
 				frm.progressBar1.Value=70;
-				fi=Directory.GetFiles(tempODPDir +@"\Pictures");
-				foreach(string pictFileName in fi)
+				fileNames=Directory.GetFiles(tempODPDir +@"\Pictures");
+				foreach(string pictFileName in fileNames)
 				{
 					if(!File.Exists(FormMain.tempMediaDir + Path.GetFileName(pictFileName)))
 					{
@@ -336,8 +336,8 @@ namespace BYOJeopardy_net
 					XmlNodeList ChildNodes=slideNode.GetElementsByTagName("draw:custom-shape");
 					foreach (XmlElement childNode in ChildNodes)
 					{
-						XmlNodeList ChildNodelListener=childNode.GetElementsByTagName("presentation:event-listener");
-						if(ChildNodelListener.Count==0)
+						XmlNodeList ListenerNodes=childNode.GetElementsByTagName("presentation:event-listener");
+						if(ListenerNodes.Count==0)
 						{
 							JTopic t=new JTopic();
 							t.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
@@ -352,12 +352,12 @@ namespace BYOJeopardy_net
 							v.svgX=Convert.ToSingle(childNode.Attributes["svg:x"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
 							v.svgY=Convert.ToSingle(childNode.Attributes["svg:y"].Value.Replace("cm",""),CultureInfo.InvariantCulture);
 							v.value=childNode.InnerText;
-							foreach(XmlElement childNode1 in ChildNodelListener)
+							foreach(XmlElement listenerNode in ListenerNodes)
 							{
-								string s=childNode1.Attributes["xlink:href"].Value.Replace("#","");
-								if(s!=null)
+								string pageName=listenerNode.Attributes["xlink:href"].Value.Replace("#","");
+								if(pageName!=null)
 								{
-									v.page=s;
+									v.page=pageName;
 								}
 							}
 						}

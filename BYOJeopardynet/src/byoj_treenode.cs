@@ -17,23 +17,23 @@ namespace BYOJeopardy_net {
 			return CloneAll(this);
 		}
 
-		private byoj_treenode CloneAll(byoj_treenode parent) {
-			byoj_treenode tmp=(byoj_treenode)parent.Clone();
+		private byoj_treenode CloneAll(byoj_treenode node) {
+			byoj_treenode copy=(byoj_treenode)node.Clone();
 
 			// Base cloning omits these fields; origin references are shared, not copied.
-			tmp.node_type=parent.node_type;
-			tmp.node_undo=parent.node_undo;
-			tmp.origin_parent_node=parent.origin_parent_node;
-			tmp.origin_selected_node=parent.origin_selected_node;
-			tmp.origin_index=parent.origin_index;
+			copy.node_type=node.node_type;
+			copy.node_undo=node.node_undo;
+			copy.origin_parent_node=node.origin_parent_node;
+			copy.origin_selected_node=node.origin_selected_node;
+			copy.origin_index=node.origin_index;
 
 			// Children are replaced by recursive copies at the same index; all must be
 			// byoj_treenode.
-			for (int i=0; i<parent.Nodes.Count; i++) {
-				tmp.Nodes[i]=CloneAll((byoj_treenode)parent.Nodes[i]);
+			for (int i=0; i<node.Nodes.Count; i++) {
+				copy.Nodes[i]=CloneAll((byoj_treenode)node.Nodes[i]);
 			}
 
-			return tmp;
+			return copy;
 		}
 	}
 }

@@ -92,8 +92,8 @@ namespace TinyMCE
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "TinyMCEditor";
             this.Text = "TinyMCEditor -- Edit XHTML Text";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_Closing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TinyMCEditor_FormClosing);
+            this.Load += new System.EventHandler(this.TinyMCEditor_Load);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
 

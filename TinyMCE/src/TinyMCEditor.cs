@@ -316,9 +316,9 @@ namespace TinyMCE
                 HtmlDocument htmlDoc = webBrowser1.Document;
                 // The page must contain an element with id "content"; otherwise GetElementById
                 // returns null and SetAttribute throws.
-                HtmlElement elmnt = htmlDoc.GetElementById("content");
+                HtmlElement element = htmlDoc.GetElementById("content");
 
-                elmnt.SetAttribute("value", value);
+                element.SetAttribute("value", value);
                 // The value is written before setupForm runs so the script picks up the new
                 // markup; swapping these two lines would set up the editor with the old content.
                 htmlDoc.InvokeScript("setupForm");
@@ -334,7 +334,7 @@ namespace TinyMCE
             webBrowser1.Navigate(Application.StartupPath + @"\index.html");
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TinyMCEditor_Load(object sender, EventArgs e)
         {
             ResizeEnd += new EventHandler(onResizeMe);
         }
@@ -361,7 +361,7 @@ namespace TinyMCE
         /// Cancelling the close keeps this instance and its loaded page alive, so the owner can
         /// still read html after the user closes the window and can show the dialog again.
         /// </summary>
-        private void Form1_Closing(object sender, FormClosingEventArgs e)
+        private void TinyMCEditor_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Hide();
             e.Cancel = true;
