@@ -11,7 +11,6 @@ namespace BYOJeopardy_net
     using System.Globalization;
 
 #pragma warning disable RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
-#pragma warning disable RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
     public class JData
     {
 		public JBoard board = new JBoard();
@@ -31,7 +30,7 @@ namespace BYOJeopardy_net
 
 				for(int i=0;i<treeview.Nodes.Count;i++)
 				{
-					frm.progressBar1.Value=Convert.ToInt32((float)i/(float)treeview.Nodes.Count*100);
+					frm.progressBar1.Value=Convert.ToInt32((float)i/treeview.Nodes.Count*100);
 					byoj_treenode tn=(byoj_treenode)treeview.Nodes[i];
 					JTopic t=new JTopic();
 					if(tn.node_type==byoj_node_type.Topic||tn.node_type==byoj_node_type.Daily_Double)
@@ -42,7 +41,7 @@ namespace BYOJeopardy_net
 					for(int j=0;j<tn.Nodes.Count;j++)
 					{
 						JValue v=new JValue();
-						frm.progressBar1.Value=Convert.ToInt32((float)i/(float)treeview.Nodes.Count*100+(((float)j+1)/(float)tn.Nodes.Count)*(1/(float)treeview.Nodes.Count)*100);
+						frm.progressBar1.Value=Convert.ToInt32((float)i/treeview.Nodes.Count*100+(((float)j+1)/tn.Nodes.Count)*(1/(float)treeview.Nodes.Count)*100);
 						byoj_treenode tnj=(byoj_treenode)tn.Nodes[j];
 						Console.WriteLine("amount: " + tnj.Text);
 						v.value=tnj.Text;
@@ -99,12 +98,12 @@ namespace BYOJeopardy_net
 					while (lString != null)
 					{
 						JValue v=new JValue();
-						string[] fields=lString.Split(Convert.ToChar(";"));
+						string[] fields=lString.Split(';');
 						if(fields.Length<=1) break;
 
-						v.value=fields[0].ToString();
-						v.question=fields[1].ToString().Replace("%3B",";").Replace("%25","%");
-						v.answer=fields[2].ToString().Replace("%3B",";").Replace("%25","%");
+						v.value=fields[0];
+						v.question=fields[1].Replace("%3B",";").Replace("%25","%");
+						v.answer=fields[2].Replace("%3B",";").Replace("%25","%");
 						t.Add(v);
 						lString = sr.ReadLine();
 					}
@@ -144,7 +143,7 @@ namespace BYOJeopardy_net
 					XmlNodeList NodeListTopics=node.ChildNodes;
 					for (int p=0;p<NodeListTopics.Count;p++)
 					{
-						frm.progressBar1.Value=Convert.ToInt32((float)p/(float)NodeListTopics.Count*100);
+						frm.progressBar1.Value=Convert.ToInt32((float)p/NodeListTopics.Count*100);
 						XmlNode topicNode=NodeListTopics[p];
 						XmlNodeList NodeListChild=topicNode.ChildNodes;
 					
@@ -152,7 +151,7 @@ namespace BYOJeopardy_net
 
 						for (int i=0;i<NodeListChild.Count;i++)
 						{
-							frm.progressBar1.Value=Convert.ToInt32((float)p/(float)NodeListTopics.Count*100+(((float)i+1)/(float)NodeListChild.Count)*(1/(float)NodeListTopics.Count)*100);
+							frm.progressBar1.Value=Convert.ToInt32((float)p/NodeListTopics.Count*100+(((float)i+1)/NodeListChild.Count)*(1/(float)NodeListTopics.Count)*100);
 							XmlNode childNode=NodeListChild[i];
 							if(childNode.Name=="topic_name")
 							{
@@ -504,7 +503,7 @@ namespace BYOJeopardy_net
 			
 				for(int i=0;i<this.board.Topics.Length;i++)
 				{
-					frm.progressBar1.Value=Convert.ToInt32((float)i/(float)(this.board.Topics.Length)*100);
+					frm.progressBar1.Value=Convert.ToInt32((float)i/this.board.Topics.Length*100);
 					JTopic t=this.board.Topics[i];
 					XmlNode topic=xmld.CreateNode(XmlNodeType.Element,"topic","");
 					XmlNode topicName=xmld.CreateNode(XmlNodeType.Element,"topic_name","");
@@ -513,7 +512,7 @@ namespace BYOJeopardy_net
 					topic.AppendChild(topicName);
 					for(int j=0;j<t.Values.Length;j++)
 					{
-						frm.progressBar1.Value=Convert.ToInt32((float)i/(float)(this.board.Topics.Length)*100+(((float)j+1)/(float)t.Values.Length)*(1/(float)(this.board.Topics.Length))*100);
+						frm.progressBar1.Value=Convert.ToInt32((float)i/this.board.Topics.Length*100+(((float)j+1)/t.Values.Length)*(1/(float)this.board.Topics.Length)*100);
 						JValue v=t.Values[j];
 						XmlNode value=xmld.CreateNode(XmlNodeType.Element,"value","");
 						XmlNode amount=xmld.CreateNode(XmlNodeType.Element,"amount","");
@@ -635,6 +634,5 @@ namespace BYOJeopardy_net
 			this.board.Add(t1);
 		}
 	}
-#pragma warning restore RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
 #pragma warning restore RECS0091 // Call 'GetEnumerator()' on collection before foreach statement
 }

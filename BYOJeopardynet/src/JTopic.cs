@@ -16,7 +16,7 @@ namespace BYOJeopardy_net
             // entries costs n copies to build.
             var list = new JValue[Values.Length + 1];
             Values.CopyTo(list, 0);
-            JValue jvNew = new BYOJeopardy_net.JValue();
+            JValue jvNew = new JValue();
             jvNew.answer = answer;
             jvNew.question = question;
             jvNew.value = value;

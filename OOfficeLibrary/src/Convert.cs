@@ -37,10 +37,10 @@ namespace OOfficeLibrary
             PropertyValue[] aArgs = new PropertyValue[2];
             aArgs[0] = new PropertyValue();
             aArgs[0].Name = "ReadOnly";
-            aArgs[0].Value = new Any((bool)false);
+            aArgs[0].Value = new Any(false);
             aArgs[1] = new PropertyValue();
             aArgs[1].Name = "Hidden";
-            aArgs[1].Value = new Any((bool)true);
+            aArgs[1].Value = new Any(true);
             
             // "_blank" opens the document in a new frame, and Hidden keeps that frame invisible to
             // the user.
