@@ -200,18 +200,12 @@ namespace BYOJeopardy_net
 
 				}	
 			}
-			catch(System.Xml.XmlException e)
+			catch(System.Xml.XmlException e) when (e.Message.IndexOf("Data at the root level is invalid")>-1)
 			{
 				Console.WriteLine("Error: opening file...Xml Exception: " + e.Message);
 				
-				if(e.Message.IndexOf("Data at the root level is invalid")>-1)
-				{
-					frm.Dispose();
-					return this.OpenFile_as_not_XML(FileName);
-				}
-				MessageBox.Show("Error: opening BYOJeopardy xml file" ,"Error Opening File", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				frm.Dispose();
-				return false;
+				return this.OpenFile_as_not_XML(FileName);
 			}
 			catch(Exception e)
 			{
